@@ -208,7 +208,8 @@ namespace WinFormsApp1
                 FlowDirection = FlowDirection.TopDown,
                 AutoSize = true,
                 AutoSizeMode = AutoSizeMode.GrowAndShrink,
-                Dock = DockStyle.Fill
+                Dock = DockStyle.Fill,
+                WrapContents = false
             };
             // Note: Update button is placed outside the input flow
             loginFlowPanel.Controls.AddRange(new Control[] { lblUsername, txtUsername, lblPassword, txtPassword });
