@@ -36,6 +36,9 @@ namespace WinFormsApp1
             InitializeLoginPanelControls();
             panelLogin.Dock = DockStyle.Fill;
             InitializeRegistrationPanelControls();
+
+            btnGoToRegister.Click += (s, e) => { panelLogin.Visible = false; panelRegister.Visible = true; };
+            btnBackToLoginFromRegister.Click += (s, e) => { panelRegister.Visible = false; panelLogin.Visible = true; };
         }
 
         // Primary buttons take the accent fill; the others a dark fill with an accent border
