@@ -398,23 +398,21 @@ namespace WinFormsApp1
             };
 
             // Add the inputs container to this scrollable panel
-            Panel scrollableArea = registerScrollPanel;
-            // scrollableArea and registerScrollPanel are the same object. On every resize, the
-            // handler below centers the fields: a 400-pixel-wide client area with a 300-pixel
-            // container gives Left = 50. A container wider than the client area gives a negative
-            // Left. Top is set to AutoScrollPosition.Y, which is zero at the top and negative
-            // after scrolling. Scrolled down 60 pixels, Top becomes -60, so the fields stay in
-            // line with the current scroll offset and do not jump back to the top.
-            scrollableArea.Controls.Add(registerControlsContainer);
+            // On every resize, the handler below centers the fields: a 400-pixel-wide client area
+            // with a 300-pixel container gives Left = 50. A container wider than the client area
+            // gives a negative Left. Top is set to AutoScrollPosition.Y, which is zero at the top
+            // and negative after scrolling. Scrolled down 60 pixels, Top becomes -60, so the fields
+            // stay in line with the current scroll offset and do not jump back to the top.
+            registerScrollPanel.Controls.Add(registerControlsContainer);
 
             // Handle resizing to keep centered and scrollable
-            scrollableArea.Resize += (s, e) =>
+            registerScrollPanel.Resize += (s, e) =>
             {
                 // Center horizontally
-                registerControlsContainer.Left = (scrollableArea.ClientSize.Width - registerControlsContainer.Width) / 2;
+                registerControlsContainer.Left = (registerScrollPanel.ClientSize.Width - registerControlsContainer.Width) / 2;
 
                 // Keep the top aligned with the current scroll position
-                registerControlsContainer.Top = scrollableArea.AutoScrollPosition.Y;
+                registerControlsContainer.Top = registerScrollPanel.AutoScrollPosition.Y;
             };
 
             // Create the new parent table layout
@@ -455,7 +453,7 @@ namespace WinFormsApp1
             // status.
             registerTlp.Controls.Add(lblRegisterTitle, 0, 0);
             // Add the whole scrollable panel to the table layout
-            registerTlp.Controls.Add(scrollableArea, 0, 1);
+            registerTlp.Controls.Add(registerScrollPanel, 0, 1);
             // The button stack lives outside the scrollable area, so the buttons stay visible
             // however far the fields are scrolled.
             registerTlp.Controls.Add(registerButtonPanel, 0, 2);
