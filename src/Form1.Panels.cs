@@ -219,9 +219,9 @@ namespace WinFormsApp1
 
             // Nine rows in one column: the first and last take percentages and the seven middle
             // rows size to their content. Only rows 1 to 7 get controls.
-            TableLayoutPanel simplerTlp = new TableLayoutPanel
+            TableLayoutPanel loginTlp = new TableLayoutPanel
             {
-                Name = "simplerTlp",
+                Name = "loginTlp",
                 Dock = DockStyle.Fill,
                 ColumnCount = 1,
                 RowCount = 9,
@@ -230,42 +230,42 @@ namespace WinFormsApp1
             // Rows 0 and 8 each take 50 percent of whatever height is left after the auto-sized
             // rows, which centers the content vertically. For example, a 600-pixel table holding
             // 400 pixels of content puts 100 pixels above and 100 below.
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
             // Rows 1 to 7 are auto-sized, so each is exactly as tall as its control. That includes
             // margins, such as the 30-pixel bottom margin under the title.
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             // This is the second 50 percent filler row. Removing either filler row moves the
             // content to the top or bottom instead of the middle.
-            simplerTlp.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+            loginTlp.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
 
             // Each control goes into its own row, starting at row 1, so the filler rows 0 and 8
             // stay empty.
-            simplerTlp.Controls.Add(lblLoginTitle, 0, 1);
-            simplerTlp.Controls.Add(loginControlsContainer, 0, 2);
-            simplerTlp.Controls.Add(authButtonPanel, 0, 3);
+            loginTlp.Controls.Add(lblLoginTitle, 0, 1);
+            loginTlp.Controls.Add(loginControlsContainer, 0, 2);
+            loginTlp.Controls.Add(authButtonPanel, 0, 3);
             // The update button is assigned the same cell as the Login/Register pair.
-            simplerTlp.Controls.Add(btnUpdate, 0, 3);
+            loginTlp.Controls.Add(btnUpdate, 0, 3);
             // This row holds the terms checkbox and link as one unit, so they stay together when
             // the layout changes.
-            simplerTlp.Controls.Add(termsPanel, 0, 4);  // Contains checkbox and link
-            simplerTlp.Controls.Add(btnHowToUse, 0, 5);
-            simplerTlp.Controls.Add(btnWhatsNew, 0, 6);
+            loginTlp.Controls.Add(termsPanel, 0, 4);  // Contains checkbox and link
+            loginTlp.Controls.Add(btnHowToUse, 0, 5);
+            loginTlp.Controls.Add(btnWhatsNew, 0, 6);
             // The status label is anchored left and right, so it stretches across the cell's full
             // width. Its fixed height of 40 leaves room for a wrapped message.
-            simplerTlp.Controls.Add(lblLoginStatus, 0, 7);
+            loginTlp.Controls.Add(lblLoginStatus, 0, 7);
 
             // Sets the default cursor on the outer panel. This matches the explicit default
             // cursors set on the inputs and buttons inside it.
             panelLogin.Cursor = Cursors.Default;
             // The table is docked to fill panelLogin, so the centering rows spread across the
             // panel's whole client area, inside its 20-pixel padding.
-            panelLogin.Controls.Add(simplerTlp);
+            panelLogin.Controls.Add(loginTlp);
             // panelLogin is left visible, while panelRegister is created hidden, so the login
             // screen is the one shown first.
             this.Controls.Add(panelLogin);
