@@ -148,9 +148,7 @@ namespace WinFormsApp1
                 Margin = new Padding(0, 5, 0, 10)
             };
             termsPanel.Controls.AddRange(new Control[] { chkAcceptTerms, llblViewTerms });
-            // END: T&C Agreement Controls
 
-            // --- START: HELP LABELS ---
             btnHowToUse = new Button
             {
                 Name = "btnHowToUse",
@@ -185,11 +183,9 @@ namespace WinFormsApp1
             // Without this line the flat style would draw a border around the text, so it would no
             // longer match the How to Use button above.
             btnWhatsNew.FlatAppearance.BorderSize = 0; // Remove default button border
-            // --- END: HELP LABELS ---
 
             lblLoginStatus = new Label { Name = "lblLoginStatus", Text = "Please enter your credentials.", ForeColor = stealthInstructionForeColor, Font = new Font("Segoe UI", 9f), AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right), Margin = new Padding(0, 8, 0, 0), Height = 40 };
 
-            // --- START: CONTAINER PANEL ---
             Panel loginControlsContainer = new Panel
             {
                 MaximumSize = new Size(300, 450),
@@ -312,8 +308,6 @@ namespace WinFormsApp1
             // TabIndex values 0 to 8 on this panel follow the order of the fields from top to
             // bottom, then the buttons.
             txtRegisterUsername = new TextBox { Font = new Font("Segoe UI", 10f), BackColor = ThemeStealthControlBackground, ForeColor = ThemeStealthText, BorderStyle = BorderStyle.FixedSingle, Size = new Size(280 - 30, 25), Anchor = AnchorStyles.None, Margin = new Padding(0, 0, 0, 10), TabIndex = 0 };
-
-            // --- START: REGISTRATION PANEL LAYOUT ---
 
             // Container for all registration input fields
             Panel registerControlsContainer = new Panel
@@ -466,7 +460,6 @@ namespace WinFormsApp1
 
             // Add ONLY the registration panel to the main form
             this.Controls.Add(panelRegister);
-            // --- END: REGISTRATION PANEL LAYOUT ---
         }
     }
 }
