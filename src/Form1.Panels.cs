@@ -9,29 +9,9 @@
  * panels.
  */
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
-using System.Net.Http;
-using System.Security.Cryptography;
-using System.Text.Json;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Drawing.Printing;
-using System.Media;
-using System.Diagnostics; // Ensure this is present for Process.Start
-using Microsoft.Win32; // For Registry access
-using System.Runtime.InteropServices; // Required for DllImport
-using Size = System.Drawing.Size;
-using Color = System.Drawing.Color;
-using Point = System.Drawing.Point;
-using Timer = System.Windows.Forms.Timer;
-using FormBorderStyle = System.Windows.Forms.FormBorderStyle;
-using IOPath = System.IO.Path;
-using System.Drawing.Drawing2D;
-using Font = System.Drawing.Font;
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
+using System.Diagnostics;
 
 namespace WinFormsApp1
 {
